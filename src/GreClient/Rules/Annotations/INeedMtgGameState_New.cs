@@ -1,0 +1,8 @@
+namespace GreClient.Rules.Annotations
+{
+    public interface INeedMtgGameState_New
+    {
+    
+        MtgGameState newState { set; }
+    }
+}

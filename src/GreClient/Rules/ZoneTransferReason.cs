@@ -1,0 +1,47 @@
+namespace GreClient.Rules {
+	public enum ZoneTransferReason {
+		/// <summary>
+		/// Invalid is zero, so an unset reason is not treated as a real move.
+		/// </summary>
+		Invalid,
+		CardCreated,
+		ZoneTransferWithoutIdChange,
+		OpeningHand,
+		Undo,
+		Delete,
+		CastSpell,
+		PlayLand,
+		Return,
+		Countered,
+		Draw,
+		Discard,
+		Cycle,
+		Resolve,
+		Search,
+		Separate,
+		Exile,
+		Destroy,
+		Sacrifice,
+		Put,
+		ZeroToughness,
+		Damage,
+		IllegalAttachment,
+		UnattachedAura,
+		ZeroLoyalty,
+		Legend,
+		World,
+		Payment,
+		Token,
+		RemoveFromGame,
+		MeldPermanent,
+		Deathtouch,
+		Bounce,
+		Mill,
+		LibToExile,
+		PendingToStack,
+		DestroyNoRegenerate,
+		Conjure,
+		Draft,
+		Seek
+	}
+}
