@@ -66,7 +66,7 @@ namespace GreClient.CardData
             }
 
             // Only show on the card being moused over
-            if (mouseOverType != Alvivik.Mtga.Cards.MouseOverType.Direct && !model.Printing.Tags.Contains(MetaDataTag.StickyFrameLanguage))
+            if (mouseOverType != Alvivik.Mtga.Cards.MouseOverType.MouseOver && !model.Printing.Tags.Contains(MetaDataTag.StickyFrameLanguage))
             {
                 return false;
             }

@@ -1,0 +1,6 @@
+namespace Alvivik.Mtga.Network.ServiceWrappers
+{
+    public class StartData
+    {
+    }
+}

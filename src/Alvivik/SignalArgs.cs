@@ -1,0 +1,6 @@
+namespace Alvivik
+{
+    public class SignalArgs
+    {
+    }
+}

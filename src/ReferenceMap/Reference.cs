@@ -1,0 +1,6 @@
+namespace ReferenceMap
+{
+	public class Reference
+	{
+	}
+}
