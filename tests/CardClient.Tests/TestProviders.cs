@@ -60,3 +60,35 @@ namespace CardClient.Tests
 		}
 	}
 }
+
+namespace CardClient.Tests
+{
+	public class TestLocProvider : IGreLocProvider
+	{
+		public readonly Dictionary<uint, string> Texts = new Dictionary<uint, string>();
+
+		public string GetLocalizedText(uint locId, string overrideLanguageCode = null, bool formatted = true) => Texts.TryGetValue(locId, out string text) ? text : null;
+		public bool IsKnownCardNameLocalization(uint locId, out uint cardTitleId) => throw new NotSupportedException();
+		public string GetLocalizedTextForEnumValue<T>(T enumVal, bool formatted = true, string overrideLanguageCode = null) where T : Enum => throw new NotSupportedException();
+		public string GetLocalizedTextForEnumValue(string enumName, int enumVal, bool formatted = true, string overrideLanguageCode = null) => throw new NotSupportedException();
+		public uint GetEnumLocId(string enumName, int enumVal) => throw new NotSupportedException();
+		public IEnumerable<uint> GetLocIds() => Texts.Keys;
+		public HashSet<uint> GetLocIdsForSearchTerms(string substring, IList<string> additionalSubstrings) => throw new NotSupportedException();
+		public IEnumerable<(string, int)> GetEnums() => throw new NotSupportedException();
+	}
+
+	public class TestPromptEngine : IPromptEngine
+	{
+		public readonly Dictionary<int, string> Prompts = new Dictionary<int, string>();
+		public int Calls;
+
+		public string GetPromptText(int promptId, PromptFormat format = PromptFormat.Default)
+		{
+			Calls++;
+			return Prompts.TryGetValue(promptId, out string text) ? text : null;
+		}
+
+		public string GetPromptText(Prompt prompt, MtgGameState gameState, ICardDatabaseAdapter cardDatabase) => throw new NotSupportedException();
+		public string GetPromptText(RiderPromptData riderPrompt) => throw new NotSupportedException();
+	}
+}
