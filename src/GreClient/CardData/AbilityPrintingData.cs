@@ -13,8 +13,6 @@ namespace GreClient.CardData
 		public readonly uint Id;
 		public readonly uint AbilityId;
 		public readonly uint TextId;
-		public readonly uint? Parameter;
-		public readonly AbilityCategory Category;
 		public readonly AbilitySubCategory SubCategory;
 		/// <summary>
 		/// A hidden ability works but is not shown, so it is left out when abilities are compared.
@@ -33,8 +31,6 @@ namespace GreClient.CardData
 			Id = id;
 			AbilityId = abilityId;
 			TextId = textId;
-			Parameter = parameter;
-			Category = numCategory;
 			SubCategory = numSubCategory;
 			IsHidden = isHidden;
 		}

@@ -37,10 +37,5 @@ namespace GreClient.CardData
 		{
 			return HashCode.Combine(Value, Text);
 		}
-
-		public override string ToString()
-		{
-			return Text;
-		}
 	}
 }

@@ -63,7 +63,6 @@ namespace GreClient.Rules
     /// </summary>
     public class ActionInfo
     {
-        public Action Action;
         public List<ManaColor> ManaPaymentColors = new List<ManaColor>();
     }
 

@@ -92,7 +92,6 @@ namespace Alvivik.Mtga.Wrapper
         public uint FlavorTextId => _model.FlavorTextId;
         public uint ReminderTextId => _model.ReminderTextId;
         public bool PowerToughnessInverted => _model.PowerToughnessInverted;
-#pragma warning disable CS0612, CS0618
         [Obsolete("Use the various ColorFlag props instead.")]
         public IReadOnlyList<CardColor> PrintedColors => _model.PrintedColors;
         [Obsolete]
@@ -103,7 +102,6 @@ namespace Alvivik.Mtga.Wrapper
         public IReadOnlyList<SubType> PrintedSubtypes => _model.PrintedSubtypes;
         [Obsolete]
         public IReadOnlyList<SuperType> PrintedSupertypes => _model.PrintedSupertypes;
-#pragma warning restore CS0612, CS0618
         public IReadOnlyList<AbilityPrintingData> Abilities => _model.Abilities;
         public IReadOnlyList<AbilityPrintingData> PrintingAbilities => _model.PrintingAbilities;
         public IReadOnlyList<AbilityPrintingData> AddedAbilities => _model.AddedAbilities;
