@@ -64,6 +64,7 @@ namespace CardClient.Tests
 			Assert.True(CardUtilities.IsBasicLand(new CardData(TestDatabase.Instance(GameObjectType.Card), forest)));
 			Assert.False(CardUtilities.IsBasicLand(new CardData(null, Printing(2001, types: CardType.Creature))));
 			Assert.False(CardUtilities.IsBasicLand(null));
+			Assert.False(CardUtilities.IsBasicLand(new CardData(TestDatabase.Instance(GameObjectType.Card), null)));
 
 			instance.Abilities.Add(_db.Ability(1004, AbilitySubCategory.TapForMana));
 			Assert.False(CardUtilities.IsBasicLand(instance, forest));

@@ -604,7 +604,8 @@ namespace GreClient.CardData
 				return false;
 			}
 			// An instance with abilities counts as a basic land only if its single ability taps
-			// for mana. An instance without abilities falls through to the printing.
+			// for mana. An instance without abilities falls through to the printing; with no
+			// printing it is not a basic land.
 			if (instance?.Abilities != null && instance.Abilities.Count > 0)
 			{
 				if (instance.Abilities.Count != 1)
@@ -617,7 +618,7 @@ namespace GreClient.CardData
 					return false;
 				}
 			}
-			return printing.IsBasicLand;
+			return printing != null && printing.IsBasicLand;
 		}
 
 		public static bool IsLand(ICardDataAdapter model)
