@@ -48,14 +48,14 @@ namespace GreClient.CardData
 			// empty list fails the count.
 			if (ignoreInstances || model.Instance == null || model.ObjectType == GameObjectType.SplitCard)
 			{
-				foreach (CardPrintingData linkedFacePrinting in (IEnumerable<CardPrintingData>) model.LinkedFacePrintings)
+				foreach (CardPrintingData linkedFacePrinting in model.LinkedFacePrintings)
 				{
 					if (linkedFacePrinting.LinkedFaceType != LinkedFace.SplitHalfCard)
 					{
 						return false;
 					}
 				}
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 2;
+				return model.LinkedFacePrintings.Count == 2;
 			}
 			return model.Instance.IsSplitCard();
 		}
@@ -65,7 +65,7 @@ namespace GreClient.CardData
 			if (IsSplitCard(model))
 			{
 				// Needs ability id 103 on a split card, judged with instance data.
-				return ((IEnumerable<AbilityPrintingData>) model.Abilities).Exists((AbilityPrintingData x) => x.Id == 103);
+				return model.Abilities.Exists((AbilityPrintingData x) => x.Id == 103);
 			}
 			return false;
 		}
@@ -82,7 +82,7 @@ namespace GreClient.CardData
 			}
 			if (model.Instance == null)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			// Unlike IsSplitCard, ignoreInstances does not bypass this check: when an instance
 			// exists, it must be a left or right split copy.
@@ -92,7 +92,7 @@ namespace GreClient.CardData
 			}
 			if (ignoreInstances)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			if (model.Instance.LinkedFaceInstances.Count != 1)
 			{
@@ -114,12 +114,12 @@ namespace GreClient.CardData
 			}
 			if (model.Instance == null)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			// When the instance is the split object, the printing count alone decides.
 			if (model.ObjectType == GameObjectType.SplitCard)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			// Token copies pass as well as plain cards.
 			if (model.ObjectType != GameObjectType.Card && !IsTokenCopy(model))
@@ -128,7 +128,7 @@ namespace GreClient.CardData
 			}
 			if (ignoreInstances)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			if (model.Instance.LinkedFaceInstances.Count != 1)
 			{
@@ -149,7 +149,7 @@ namespace GreClient.CardData
 			}
 			if (model.Instance == null)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			if (model.ObjectType != GameObjectType.AdventureRight && !IsTokenCopy(model))
 			{
@@ -158,7 +158,7 @@ namespace GreClient.CardData
 			// When the parent is the split object, the printing count decides.
 			if (ignoreInstances || model.Parent.IsObjectType(GameObjectType.SplitCard))
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+				return model.LinkedFacePrintings.Count == 1;
 			}
 			if (model.Instance.LinkedFaceInstances.Count != 1)
 			{
@@ -182,7 +182,7 @@ namespace GreClient.CardData
 			{
 				return false;
 			}
-			return ((IReadOnlyCollection<CardPrintingData>) model.LinkedFacePrintings).Count == 1;
+			return model.LinkedFacePrintings.Count == 1;
 		}
 
 		public static bool IsPrototypeParent(this ICardDataAdapter card)
@@ -191,7 +191,7 @@ namespace GreClient.CardData
 			{
 				return false;
 			}
-			return card.LinkedFaceType == LinkedFace.PrototypeBody && ((IReadOnlyCollection<CardPrintingData>) card.LinkedFacePrintings).Count == 1;
+			return card.LinkedFaceType == LinkedFace.PrototypeBody && card.LinkedFacePrintings.Count == 1;
 		}
 
 		public static bool IsPrototypeChild(this ICardDataAdapter card)
@@ -200,7 +200,7 @@ namespace GreClient.CardData
 			{
 				return false;
 			}
-			return card.LinkedFaceType == LinkedFace.PrototypeSpell && ((IReadOnlyCollection<CardPrintingData>) card.LinkedFacePrintings).Count == 1;
+			return card.LinkedFaceType == LinkedFace.PrototypeSpell && card.LinkedFacePrintings.Count == 1;
 		}
 
 		public static bool IsRoomParent(this ICardDataAdapter card)
@@ -211,7 +211,7 @@ namespace GreClient.CardData
 			}
 			if (card.LinkedFaceType == LinkedFace.RoomCard)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) card.LinkedFacePrintings).Count == 2;
+				return card.LinkedFacePrintings.Count == 2;
 			}
 			return false;
 		}
@@ -224,7 +224,7 @@ namespace GreClient.CardData
 			}
 			if (card.LinkedFaceType == LinkedFace.RoomChildCard)
 			{
-				return ((IReadOnlyCollection<CardPrintingData>) card.LinkedFacePrintings).Count == 1;
+				return card.LinkedFacePrintings.Count == 1;
 			}
 			return false;
 		}
@@ -246,7 +246,7 @@ namespace GreClient.CardData
 				return false;
 			}
 			CardPrintingData cardPrintingData = card.LinkedFacePrintings[0];
-			if (cardPrintingData == null || cardPrintingData.LinkedFaceType != LinkedFace.RoomCard || ((IReadOnlyCollection<CardPrintingData>)cardPrintingData.LinkedFacePrintings).Count != 2)
+			if (cardPrintingData == null || cardPrintingData.LinkedFaceType != LinkedFace.RoomCard || cardPrintingData.LinkedFacePrintings.Count != 2)
 			{
 				return false;
 			}
@@ -272,7 +272,7 @@ namespace GreClient.CardData
 				return false;
 			}
 			CardPrintingData cardPrintingData = card.LinkedFacePrintings[0];
-			if (cardPrintingData == null || cardPrintingData.LinkedFaceType != LinkedFace.SplitCard || ((IReadOnlyCollection<CardPrintingData>)cardPrintingData.LinkedFacePrintings).Count != 2)
+			if (cardPrintingData == null || cardPrintingData.LinkedFaceType != LinkedFace.SplitCard || cardPrintingData.LinkedFacePrintings.Count != 2)
 			{
 				return false;
 			}
