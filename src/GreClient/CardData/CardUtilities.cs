@@ -26,7 +26,7 @@ namespace GreClient.CardData
 
 		public static bool IsWildcard(uint GrpId)
 		{
-			if (GrpId == 9u || GrpId == 8u || GrpId == 7u || GrpId == 6u)
+			if (GrpId == Constants.GRP_ID_WILDCARD_COMMON || GrpId == Constants.GRP_ID_WILDCARD_UNCOMMON || GrpId == Constants.GRP_ID_WILDCARD_RARE || GrpId == Constants.GRP_ID_WILDCARD_MYTHICRARE)
 			{
 				return true;
 			}
@@ -64,8 +64,8 @@ namespace GreClient.CardData
 		{
 			if (IsSplitCard(model))
 			{
-				// Needs ability id 103 on a split card, judged with instance data.
-				return model.Abilities.Exists((AbilityPrintingData x) => x.Id == 103);
+				// Needs the fuse ability on a split card, judged with instance data.
+				return model.Abilities.Exists((AbilityPrintingData x) => x.Id == Constants.ABIL_ID_FUSE);
 			}
 			return false;
 		}
@@ -655,9 +655,9 @@ namespace GreClient.CardData
 				}
 				return new List<CardColor>(printing.Colors);
 			}
-			// Printings with ability 151 keep their printed frame until an effect recolors the
+			// Devoid printings keep their printed frame until an effect recolors the
 			// instance.
-			if (printing.Abilities.ContainsId(151u) && !HasChangedColor(instance, printing))
+			if (printing.Abilities.ContainsId(Constants.ABIL_ID_DEVOID) && !HasChangedColor(instance, printing))
 			{
 				return new List<CardColor>(printing.FrameColors);
 			}
@@ -729,9 +729,9 @@ namespace GreClient.CardData
 			{
 				return false;
 			}
-			// For ability 151 printings, only a Color decorator counts, and only while the
+			// For devoid printings, only a Color decorator counts, and only while the
 			// instance has at least one color.
-			if (printing.Abilities.ContainsId(151u))
+			if (printing.Abilities.ContainsId(Constants.ABIL_ID_DEVOID))
 			{
 				if (instance.Colors.Count != 0)
 				{
@@ -753,7 +753,7 @@ namespace GreClient.CardData
 			{
 				foreach (AddedAbilityData abilityAdder in instance.AbilityAdders)
 				{
-					if (abilityAdder.AbilityId == 1152)
+					if (abilityAdder.AbilityId == Constants.ABIL_ID_ADD_COLLORLESS_MANA)
 					{
 						return true;
 					}
