@@ -421,115 +421,113 @@ namespace GreClient.CardData
 
 		public static string FormatComplexTitleVertical(string text)
 		{
-			string text2 = string.Empty;
-			int num = 0;
-			int num2 = 1;
-			bool flag = false;
+			string formatted = string.Empty;
+			int readingLength = 0;
+			int readingPosition = 1;
+			bool inReading = false;
 			for (int i = 0; i < text.Length; i++)
 			{
 				if (text[i] == '（')
 				{
-					flag = true;
-					int num3 = text.IndexOf('）', i);
-					num = Math.Max(1, num3 - i - 1);
+					inReading = true;
+					int closeIndex = text.IndexOf('）', i);
+					readingLength = Math.Max(1, closeIndex - i - 1);
 					// The reading length is the number of characters inside the brackets. It is at
 					// least 1, even when no closing bracket follows and IndexOf returns -1. The
 					// size is 100 divided by that length, capped at 30: 2 characters give 30%, 4
 					// give 25%, 5 give 20%.
-					text2 += "<size=SIZE_REPLACE%><font=Font_Hiragana_JP>".Replace("SIZE_REPLACE", Math.Min(100 / num, 30).ToString());
-					num2 = 1;
+					formatted += "<size=SIZE_REPLACE%><font=Font_Hiragana_JP>".Replace("SIZE_REPLACE", Math.Min(100 / readingLength, 30).ToString());
+					readingPosition = 1;
 					continue;
 				}
 				if (text[i] == '）')
 				{
-					flag = false;
-					text2 += "</font></size>";
+					inReading = false;
+					formatted += "</font></size>";
 					// No newline is added after a reading that closes the title.
 					if (i != text.Length - 1)
 					{
-						text2 += Environment.NewLine;
+						formatted += Environment.NewLine;
 					}
 					continue;
 				}
-				if (flag)
+				if (inReading)
 				{
 					// A single reading character is raised 1em and gets no negative space.
-					if (num == 1)
+					if (readingLength == 1)
 					{
-						text2 += $"<voffset={num}em>{text[i]}</voffset>";
+						formatted += $"<voffset={readingLength}em>{text[i]}</voffset>";
 						continue;
 					}
 					// Reading characters step down one em at a time, so three characters sit at 2,
 					// 1 and 0 em. Each character still raised pulls the next one back by 0.9em,
 					// which keeps the reading in one column.
-					int num4 = num - num2;
-					text2 += $"<voffset={num4}em>{text[i]}</voffset>";
-					if (num4 >= 1)
+					int offset = readingLength - readingPosition;
+					formatted += $"<voffset={offset}em>{text[i]}</voffset>";
+					if (offset >= 1)
 					{
-						text2 = text2 + "<space=" + (-0.9f).ToString(CultureInfo.InvariantCulture) + "em>";
+						formatted = formatted + "<space=" + (-0.9f).ToString(CultureInfo.InvariantCulture) + "em>";
 					}
-					num2++;
+					readingPosition++;
 					continue;
 				}
 				char c = text[i];
 				// Outside brackets, the long-vowel mark becomes a vertical bar. A newline follows
 				// each base character unless the next character opens a reading or the text ends.
 				c = ((c == 'ー') ? '┃' : c);
-				text2 += c;
+				formatted += c;
 				if (text.Length > i + 1 && text[i + 1] != '（')
 				{
-					text2 += Environment.NewLine;
+					formatted += Environment.NewLine;
 				}
 			}
-			// Only an empty input leaves text2 empty, and the input is then returned as is. A null
+			// Only an empty input leaves the result empty, and the input is then returned as is. A null
 			// input throws earlier, at text.Length.
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(formatted))
 			{
 				return text;
 			}
-			return text2;
+			return formatted;
 		}
 
 		public static string FormatComplexTitle(string text)
 		{
-			string text2 = text;
-			if (text2.Contains("（"))
+			string formatted = text;
+			if (formatted.Contains("（"))
 			{
-				for (int i = 0; i < text2.Length; i++)
+				for (int i = 0; i < formatted.Length; i++)
 				{
-					if (text2[i] != '（')
+					if (formatted[i] != '（')
 					{
 						continue;
 					}
-					int num = text2.IndexOf('）', i);
-					int num2 = num - i - 1;
-					string text3 = "<space=-0.7em><voffset=0.8em><size=SIZE_REPLACE%><font=Font_Hiragana_JP>".Replace("SIZE_REPLACE", Math.Min(100 / num2, 30).ToString());
+					int closeIndex = formatted.IndexOf('）', i);
+					int readingLength = closeIndex - i - 1;
+					string openTag = "<space=-0.7em><voffset=0.8em><size=SIZE_REPLACE%><font=Font_Hiragana_JP>".Replace("SIZE_REPLACE", Math.Min(100 / readingLength, 30).ToString());
 					// A count of 1 replaces the first full-width opening bracket still present.
 					// That is the one at i, because every earlier one has already become a tag.
-					text2 = new Regex(Regex.Escape("（")).Replace(text2, text3, 1);
+					formatted = new Regex(Regex.Escape("（")).Replace(formatted, openTag, 1);
 					Regex regex = new Regex(Regex.Escape("）"));
 					// A one-character reading gets 0.6em of trailing space and a longer one gets
 					// 0.3em. Size follows the same rule as the vertical form: 100 divided by n,
 					// capped at 30.
-					float num3 = ((num - i - 1 == 1) ? 0.6f : 0.3f);
-					string text4 = "</font></size></voffset><space=Xem>".Replace("X", num3.ToString(CultureInfo.InvariantCulture));
-					text2 = regex.Replace(text2, text4, 1);
+					float trailingSpace = ((closeIndex - i - 1 == 1) ? 0.6f : 0.3f);
+					string closeTag = "</font></size></voffset><space=Xem>".Replace("X", trailingSpace.ToString(CultureInfo.InvariantCulture));
+					formatted = regex.Replace(formatted, closeTag, 1);
 					// With an opening tag of length L3, n reading characters and a closing tag of
 					// length L4, this jump plus the loop's i++ lands just after the closing tag,
 					// on the next base character.
-					i += text3.Length + (num - i - 2) + text4.Length;
+					i += openTag.Length + (closeIndex - i - 2) + closeTag.Length;
 				}
 			}
-			return text2;
+			return formatted;
 		}
 
 		public static string RemoveHiragana(string cardTitle)
 		{
-			string input = cardTitle;
 			// In .NET, \w matches kana and kanji, so any bracketed run of word characters is
 			// removed. Brackets around spaces or punctuation stay.
-			input = new Regex("(（\\w+）)").Replace(input, "");
-			return input;
+			return new Regex("(（\\w+）)").Replace(cardTitle, "");
 		}
 
 		private static IEnumerable<int> AllIndexesOf(this string str, string value)
@@ -612,8 +610,8 @@ namespace GreClient.CardData
 				{
 					return false;
 				}
-				AbilityPrintingData obj = instance.Abilities[0];
-				if (obj == null || obj.SubCategory != AbilitySubCategory.TapForMana)
+				AbilityPrintingData ability = instance.Abilities[0];
+				if (ability == null || ability.SubCategory != AbilitySubCategory.TapForMana)
 				{
 					return false;
 				}
@@ -667,7 +665,7 @@ namespace GreClient.CardData
 			{
 				if (UsePredictiveManaColorsAsFrameColors(instance, printing))
 				{
-					List<CardColor> list = new List<CardColor>();
+					List<CardColor> producibleColors = new List<CardColor>();
 					foreach (ManaColor predictiveActionManaColor in GetPredictiveActionManaColors(instance))
 					{
 						// Generic is skipped. Any other color outside WUBRG maps to Colorless and
@@ -675,33 +673,33 @@ namespace GreClient.CardData
 						// dropped.
 						if (predictiveActionManaColor != ManaColor.Generic)
 						{
-							CardColor item = ConvertManaColorToCardColor(predictiveActionManaColor);
-							if (!list.Contains(item))
+							CardColor color = ConvertManaColorToCardColor(predictiveActionManaColor);
+							if (!producibleColors.Contains(color))
 							{
-								list.Add(item);
+								producibleColors.Add(color);
 							}
 						}
 					}
 					// Exactly two colors use the dual-color order; any other count uses the WUBRG
 					// order.
-					IComparer<CardColor> comparer = ((list.Count == 2) ? _dualColorComparer : _wubrgComparer);
-					list.Sort(comparer);
+					IComparer<CardColor> comparer = ((producibleColors.Count == 2) ? _dualColorComparer : _wubrgComparer);
+					producibleColors.Sort(comparer);
 					// If no color can be produced, the printed frame is used.
-					if (list.Count <= 0)
+					if (producibleColors.Count <= 0)
 					{
 						return new List<CardColor>(printing.FrameColors);
 					}
-					return list;
+					return producibleColors;
 				}
 				return new List<CardColor>(printing.FrameColors);
 			}
-			List<CardColor> list2 = new List<CardColor>(instance.Colors);
+			List<CardColor> instanceColors = new List<CardColor>(instance.Colors);
 			// Instance colors are ordered by their position in the printing's frame colors, and
 			// colors missing from the frame go last as int.MaxValue. CompareTo avoids the overflow
 			// a subtraction would hit. Frame [W, U] and instance [G, U, W] give [W, U, G].
 			// List.Sort is unstable, so several missing colors have no fixed order among
 			// themselves.
-			list2.Sort(delegate(CardColor lhs, CardColor rhs)
+			instanceColors.Sort(delegate(CardColor lhs, CardColor rhs)
 			{
 				int lhsIndex = printing.FrameColors.IndexOf(lhs);
 				int rhsIndex = printing.FrameColors.IndexOf(rhs);
@@ -715,7 +713,7 @@ namespace GreClient.CardData
 				}
 				return lhsIndex.CompareTo(rhsIndex);
 			});
-			return list2;
+			return instanceColors;
 		}
 
 		public static bool HasChangedColor(ICardDataAdapter cardData)
@@ -851,9 +849,7 @@ namespace GreClient.CardData
 
 		public static bool DoesInstanceDifferMeaningfullyFromPrinting(ICardDataAdapter model)
 		{
-			MtgCardInstance instance = model.Instance;
-			CardPrintingData printing = model.Printing;
-			return DoesInstanceDifferMeaningfullyFromPrinting(instance, printing);
+			return DoesInstanceDifferMeaningfullyFromPrinting(model.Instance, model.Printing);
 		}
 
 		public static bool DoesInstanceDifferMeaningfullyFromPrinting(MtgCardInstance instance, CardPrintingData printing)
@@ -950,19 +946,19 @@ namespace GreClient.CardData
 			}
 			if (cardInstance.CatalogId == 0)
 			{
-				AbilityPrintingData abilityPrintingById = abilityDataProvider.GetAbilityPrintingById(cardInstance.GrpId);
-				if (abilityPrintingById != null)
+				AbilityPrintingData abilityById = abilityDataProvider.GetAbilityPrintingById(cardInstance.GrpId);
+				if (abilityById != null)
 				{
-					return abilityPrintingById;
+					return abilityById;
 				}
 			}
 			// Only source grp ids above 11 are looked up.
 			if (cardInstance.ObjectSourceGrpId > 11)
 			{
-				AbilityPrintingData abilityPrintingById2 = abilityDataProvider.GetAbilityPrintingById(cardInstance.ObjectSourceGrpId);
-				if (abilityPrintingById2 != null)
+				AbilityPrintingData sourceAbility = abilityDataProvider.GetAbilityPrintingById(cardInstance.ObjectSourceGrpId);
+				if (sourceAbility != null)
 				{
-					return abilityPrintingById2;
+					return sourceAbility;
 				}
 			}
 			// Delayed triggers are searched only when a game state is given. The first affectee
@@ -973,10 +969,10 @@ namespace GreClient.CardData
 				{
 					if (delayedTriggerAffectee.AffectorId == cardInstance.ExamineSourceId)
 					{
-						AbilityPrintingData abilityPrintingById3 = abilityDataProvider.GetAbilityPrintingById(delayedTriggerAffectee.AbilityId);
-						if (abilityPrintingById3 != null)
+						AbilityPrintingData triggerAbility = abilityDataProvider.GetAbilityPrintingById(delayedTriggerAffectee.AbilityId);
+						if (triggerAbility != null)
 						{
-							return abilityPrintingById3;
+							return triggerAbility;
 						}
 					}
 				}
