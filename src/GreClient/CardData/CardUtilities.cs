@@ -511,7 +511,7 @@ namespace GreClient.CardData
 					// A one-character reading gets 0.6em of trailing space and a longer one gets
 					// 0.3em. Size follows the same rule as the vertical form: 100 divided by n,
 					// capped at 30.
-					float trailingSpace = ((closeIndex - i - 1 == 1) ? 0.6f : 0.3f);
+					float trailingSpace = ((readingLength == 1) ? 0.6f : 0.3f);
 					string closeTag = "</font></size></voffset><space=Xem>".Replace("X", trailingSpace.ToString(CultureInfo.InvariantCulture));
 					formatted = regex.Replace(formatted, closeTag, 1);
 					// With an opening tag of length L3, n reading characters and a closing tag of
